@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class characterController : MonoBehaviour
+{
+    public bool facingRight = true;
+}
