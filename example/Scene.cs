@@ -90,7 +90,6 @@ public class Scene
 
     private void Send(string message) => _objects.ForEach(g => g.SendMessage(message));
 
-
     private UnityEvent Event(string name)
     {
         var unityEvent = new UnityEvent();
