@@ -49,7 +49,7 @@ public class Item_Gun : Item_Core
             // Shooter velocity plus 40 along the barrel, plus a random sideways part; Recoil 10
             // gives up to about ±0.17 sideways.
             newBull.rb2d.velocity = velocity + newBull.transform.right * 40f +
-                                    (Vector3) BullSpot.up * Random.Range(-Recoil, Recoil) * Mathf.Deg2Rad;
+                                    BullSpot.up * Random.Range(-Recoil, Recoil) * Mathf.Deg2Rad;
         }
 
         // One round per call, whatever the number of bullets spawned.

@@ -24,6 +24,6 @@ public class MainFrame : MonoBehaviour
 
     private void OnDisable()
     {
-        AdMobShowed.ShowAds(Ads.AdsType.Banner, (Action<string, string>)null);
+        AdMobShowed.ShowAds(Ads.AdsType.Banner, null);
     }
 }
